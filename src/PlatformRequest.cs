@@ -24,7 +24,7 @@ namespace Pellelix.QuickIntegrationKit.Framework
 		/// Filters and FilterSet return this same collection; inputs and filters are created empty
 		/// and never replaced.
 		/// </summary>
-		private readonly StandardInputCollection _inputs = new StandardInputCollection();
+		private readonly StandardInputCollection _inputs = new StandardInputCollection(CaseInsensitive);
 		private readonly FilterSet _filters = new FilterSet();
 		private string _assemblyFile = string.Empty;
 		private string _className = string.Empty;
