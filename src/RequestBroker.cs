@@ -41,9 +41,9 @@ namespace Pellelix.QuickIntegrationKit.Framework
 
 		public IPlatformConfiguration GetConfigurationTypeFor(IPlatformRequest request)
 		{
-			PellelixObjectType pellelixObject= DomainManager.GetPellelixObjectType(request.AssemblyFile, request.ClassName);
+			PellelixObjectType objectType= DomainManager.GetPellelixObjectType(request.AssemblyFile, request.ClassName);
 
-			return new PlatformConfiguration(pellelixObject);
+			return new PlatformConfiguration(objectType);
 		}
 
 		public String GetLicenseKey(IPlatformRequest request)
